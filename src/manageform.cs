@@ -1,0 +1,75 @@
+using UnityEngine;
+using I2.Loc;
+
+public class manageform : MonoBehaviour {
+
+	public GameObject objme;
+	public GameObject objsexnonslsctd;
+
+	private bool showsexnonslected;
+	private bool ismale = true;
+
+	private int age;
+	private int height;
+	private int weight;
+
+	/// <summary>
+	/// int.Parse throws on empty or non-numeric text, so the input field must only pass digits.
+	/// </summary>
+	public void changeage(string txt){
+		age = int.Parse(txt);
+	}
+	public void changeheight(string txt){
+		height = int.Parse(txt);
+	}
+	public void changeweight(string txt){
+		weight = int.Parse(txt);
+	}
+
+	/// <summary>
+	/// Toggles the dropdown showing the sex that is not selected; its label is the opposite of
+	/// ismale.
+	/// </summary>
+	public void clicksex(){
+		showsexnonslected = !showsexnonslected;
+		objsexnonslsctd.SetActive (showsexnonslected);
+		if (showsexnonslected) {
+			// Looks the label up by name, so it only works while the dropdown object is active,
+			// which the line above ensures.
+			Localize tttt = GameObject.Find ("txtsexnonselected").GetComponent<Localize> ();
+			if (ismale) {
+				tttt.SetTerm ("Female");
+			} else {
+				tttt.SetTerm ("Male");
+			}
+		}
+	}
+	public void changesex(){
+		ismale = !ismale;
+		Localize tttt = GameObject.Find ("txtsexslected").GetComponent<Localize> ();
+		if (ismale) {
+			tttt.SetTerm ("Male");
+		} else {
+			tttt.SetTerm ("Female");
+		}
+		showsexnonslected = false;
+		objsexnonslsctd.SetActive (showsexnonslected);
+	}
+
+
+	/// <summary>
+	/// Stores 1 for male and 0 for female; manageobjprogram treats any value but 1 as female.
+	/// </summary>
+	public void btngo(){
+		if (ismale) {
+			PlayerPrefs.SetInt ("101fitnesssex", 1);
+		} else {
+			PlayerPrefs.SetInt ("101fitnesssex", 0);
+		}
+
+		GameObject.Find ("menumanager").GetComponent<menumanager> ().endform ();
+		Destroy (objme);
+
+	}
+	
+}

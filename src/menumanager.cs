@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class menumanager : MonoBehaviour {
+
+	public GameObject prefabveryfirst;
+
+	public GameObject prefabform;
+
+	public GameObject prefabmenu;
+
+
+
+	void Start(){
+		// The key is only set in endform, so every launch shows the welcome screen until the form
+		// is finished.
+		if (!PlayerPrefs.HasKey ("101fitnessformover")) {
+			instantieveryfirst ();
+		} else {
+			instantiemenu ();
+		}
+	}
+
+	void instantieveryfirst()
+	{
+		var newform = Instantiate (prefabveryfirst) as GameObject;
+	}
+
+	void instantiemenu()
+	{
+		var newform = Instantiate (prefabmenu) as GameObject;
+	}
+
+	public void endveryfirst()
+	{
+		var newform = Instantiate (prefabform) as GameObject;
+	}
+
+	public void endform()
+	{
+		// Set before showing the menu so the next launch skips the welcome screen and form.
+		PlayerPrefs.SetInt ("101fitnessformover", 1);
+		instantiemenu ();
+	}
+
+}
