@@ -42,7 +42,7 @@ public static class player {
 			return;
 		}
 		if (words [0] == "wait") {
-			for (int i = 0; i < (int)(float.Parse (words [1]) / step); i++) {
+			for (int i = 0; i < Math.Round (float.Parse (words [1]) / step); i++) {
 				engine.frame (step);
 			}
 			return;

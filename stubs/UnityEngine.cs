@@ -519,6 +519,7 @@ namespace UnityEngine
 		/// coroutines, the frame's Destroys, then time moves on by step times Time.timeScale.
 		/// </summary>
 		public static void frame(float step){
+			Time.frameCount++;
 			List<MonoBehaviour> list;
 			while ((list = behaviours ().Where (b => !b.started).ToList ()).Count > 0) {
 				foreach (MonoBehaviour b in list) {
@@ -556,7 +557,6 @@ namespace UnityEngine
 			}
 			destroys.Clear ();
 			Time.now += step * Time.timeScale;
-			Time.frameCount++;
 		}
 
 		static void call(MonoBehaviour b, string name){
