@@ -29,9 +29,8 @@ public class managereminder : MonoBehaviour {
 
 	public void changehour(){
 		int myval;
-		// Hours below 1 are rejected, so midnight cannot be chosen. Invalid input reverts the
-		// field to the last valid hour.
-		if (int.TryParse (fieldhour.text, out myval) && myval >= 1 && myval < 24) {
+		// Hours from 0 to 23 are taken. Invalid input reverts the field to the last valid hour.
+		if (int.TryParse (fieldhour.text, out myval) && myval >= 0 && myval < 24) {
 			hour = myval;
 		}
 		fieldhour.text = hour.ToString ();

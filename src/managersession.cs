@@ -141,10 +141,10 @@ public class managersession : MonoBehaviour {
 
 	public void previous(){
 		// Moves back two because nextposition adds one; going back from the first exercise wraps
-		// to the last.
+		// to the last, so nextposition must then step from the one before it.
 		nbr = nbr - 2;
-		if (nbr < 0) {
-			nbr = listexos.Length - 1;
+		if (nbr < -1) {
+			nbr = listexos.Length - 2;
 		}
 		nextposition ();
 	}
