@@ -25,6 +25,9 @@ public static class scenes {
 		return engine.prefab (new GameObject (name));
 	}
 
+	/// <summary>
+	/// A TMP text, with a Localize where a term is given ("" where its script sets the term).
+	/// </summary>
 	static TextMeshProUGUI text(string name, GameObject parent, string term = null){
 		GameObject go = obj (name, parent);
 		if (term != null) {
