@@ -69,6 +69,13 @@ static class app {
 	}
 
 	/// <summary>
+	/// The sprite that marks the calendar's cell of that day of the shown month.
+	/// </summary>
+	public static string mark(int day){
+		return cells ().First (t => t.text == day.ToString ()).GetComponent<UnityEngine.UI.Image> ().sprite.name;
+	}
+
+	/// <summary>
 	/// Taps the calendar's cell of that day of the shown month.
 	/// </summary>
 	public static void tapday(int day){

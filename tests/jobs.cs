@@ -151,8 +151,7 @@ public class jobs {
 		Assert.Equal (month (now.AddMonths (-1)), app.text ("monthbefore"));
 		Assert.Equal (month (now), app.text ("monthprogress"));
 		Assert.Equal (month (now.AddMonths (1)), app.text ("monthafter"));
-		TMP_Text today = app.cells ().First (t => t.text == now.Day.ToString ());
-		Assert.Equal ("sprblue", today.GetComponent<Image> ().sprite.name);
+		Assert.Equal ("sprblue", app.mark (now.Day));
 		app.tap ("objhistory nextmonth");
 		Assert.Equal (month (now.AddMonths (1)), app.text ("monthprogress"));
 		app.tap ("objhistory previousmonth");
@@ -177,7 +176,7 @@ public class jobs {
 		Assert.InRange (delay, (now.Date.AddMinutes (23 * 60 + 59) - now).TotalSeconds - 2, (now.Date.AddMinutes (23 * 60 + 59) - now).TotalSeconds + 2);
 		Assert.True (PlayerPrefs.HasKey ("101fitnessabsremind" + now.Year + "/" + now.Month + "/" + now.Day));
 		Assert.Null (app.find ("reminder(Clone)"));
-		Assert.Equal ("sprgreen", app.cells ().First (t => t.text == now.Day.ToString ()).GetComponent<Image> ().sprite.name);
+		Assert.Equal ("sprgreen", app.mark (now.Day));
 	}
 
 	[Fact]

@@ -188,10 +188,10 @@ public class rules {
 		string day = now.Year + "/" + now.Month + "/" + now.Day;
 		PlayerPrefs.SetInt ("101fitnessabsremind" + day, 1);
 		app.tap ("menu(Clone) clicktab 0");
-		Assert.Equal ("sprgreen", app.cells ().First (t => t.text == now.Day.ToString ()).GetComponent<Image> ().sprite.name);
+		Assert.Equal ("sprgreen", app.mark (now.Day));
 		PlayerPrefs.SetInt ("101fitnessabsfinish" + day, 0);
 		app.tap ("objhistory setcalendar");
-		Assert.Equal ("spryellow", app.cells ().First (t => t.text == now.Day.ToString ()).GetComponent<Image> ().sprite.name);
+		Assert.Equal ("spryellow", app.mark (now.Day));
 	}
 
 	[Fact]
@@ -230,7 +230,7 @@ public class rules {
 		string printed = app.output (() => app.tap ("reminder(Clone) gosave"));
 		Assert.InRange (int.Parse (Regex.Match (printed, @"notification in (\d+) s").Groups [1].Value), expected - 2, expected + 2);
 		Assert.True (PlayerPrefs.HasKey ("101fitnessabsremind" + next.Year + "/" + next.Month + "/1"));
-		Assert.Equal ("sprgreen", app.cells ().First (t => t.text == "1").GetComponent<Image> ().sprite.name);
+		Assert.Equal ("sprgreen", app.mark (1));
 	}
 
 	[Fact]
