@@ -12,7 +12,8 @@ namespace I2.Loc
 	public static class LocalizationManager
 	{
 		static readonly string[][] rows = File.ReadAllLines (Path.Combine (AppContext.BaseDirectory, "Resources", "I2Languages.tsv")).Select (l => l.Split ('\t')).ToArray ();
-		static string current = HasLanguage (CultureInfo.CurrentUICulture.EnglishName.Split (' ') [0]) ? CultureInfo.CurrentUICulture.EnglishName.Split (' ') [0] : rows [0] [1];
+		static readonly string machine = CultureInfo.CurrentUICulture.EnglishName.Split (' ') [0];
+		static string current = HasLanguage (machine) ? machine : rows [0] [1];
 
 		public static bool HasLanguage(string language){
 			return Array.IndexOf (rows [0], language) > 0;
