@@ -14,16 +14,16 @@ public class manageform : MonoBehaviour {
 	private int weight;
 
 	/// <summary>
-	/// int.Parse throws on empty or non-numeric text, so the input field must only pass digits.
+	/// Empty or non-numeric text, as when the user clears a field, leaves 0.
 	/// </summary>
 	public void changeage(string txt){
-		age = int.Parse(txt);
+		int.TryParse(txt, out age);
 	}
 	public void changeheight(string txt){
-		height = int.Parse(txt);
+		int.TryParse(txt, out height);
 	}
 	public void changeweight(string txt){
-		weight = int.Parse(txt);
+		int.TryParse(txt, out weight);
 	}
 
 	/// <summary>
