@@ -75,7 +75,7 @@ public class managemenu : MonoBehaviour {
 	}
 
 	public void gomoreapp(){
-		GameObject mygo = Instantiate (prefabmore);
+		Instantiate (prefabmore);
 	}
 
 }

@@ -24,17 +24,17 @@ public class menumanager : MonoBehaviour {
 
 	void instantieveryfirst()
 	{
-		var newform = Instantiate (prefabveryfirst) as GameObject;
+		Instantiate (prefabveryfirst);
 	}
 
 	void instantiemenu()
 	{
-		var newform = Instantiate (prefabmenu) as GameObject;
+		Instantiate (prefabmenu);
 	}
 
 	public void endveryfirst()
 	{
-		var newform = Instantiate (prefabform) as GameObject;
+		Instantiate (prefabform);
 	}
 
 	public void endform()
