@@ -34,8 +34,8 @@ public class managecalendar : MonoBehaviour {
 		// Adding months to today clamps the day, so 31 March plus one month becomes 30 April; only
 		// month and year are used for the grid.
 		curentdate = System.DateTime.Now.AddMonths (monthdecal);
-		currentmonth = int.Parse (curentdate.Month.ToString ());
-		currentyear = int.Parse (curentdate.Year.ToString());
+		currentmonth = curentdate.Month;
+		currentyear = curentdate.Year;
 
 		Debug.Log ("" + currentmonth + "/" + currentyear);
 
