@@ -164,7 +164,7 @@ public class managersession : MonoBehaviour {
 		if (nbr < listexos.Length - 1) {
 			content.position nextposition = GameObject.Find ("content").GetComponent<content> ().listexercices [listexos [nbr + 1]];
 			LocalizedString _MyLocalizedString = "Next";
-			txtnextpos.text = (string)_MyLocalizedString + " :\n" + nextposition.title;
+			txtnextpos.text = _MyLocalizedString + " :\n" + nextposition.title;
 		} else {
 			txtnextpos.text = " ";
 		}
@@ -327,14 +327,14 @@ public class managersession : MonoBehaviour {
 	/// Fisher-Yates shuffle in place; Range with ints excludes the upper bound, so r is in
 	/// t..Length-1.
 	/// </summary>
-	private void reshuffle(int []texts)
+	private void reshuffle(int []exos)
 	{
-		for (int t = 0; t < texts.Length ; t++ )
+		for (int t = 0; t < exos.Length ; t++ )
 		{
-			int tmp = texts[t];
-			int r = UnityEngine.Random.Range(t, texts.Length);
-			texts[t] = texts[r];
-			texts[r] = tmp;
+			int tmp = exos[t];
+			int r = UnityEngine.Random.Range(t, exos.Length);
+			exos[t] = exos[r];
+			exos[r] = tmp;
 		}
 	}
 }
