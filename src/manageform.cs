@@ -36,21 +36,21 @@ public class manageform : MonoBehaviour {
 		if (showsexnonslected) {
 			// Looks the label up by name, so it only works while the dropdown object is active,
 			// which the line above ensures.
-			Localize tttt = GameObject.Find ("txtsexnonselected").GetComponent<Localize> ();
+			Localize localize = GameObject.Find ("txtsexnonselected").GetComponent<Localize> ();
 			if (ismale) {
-				tttt.SetTerm ("Female");
+				localize.SetTerm ("Female");
 			} else {
-				tttt.SetTerm ("Male");
+				localize.SetTerm ("Male");
 			}
 		}
 	}
 	public void changesex(){
 		ismale = !ismale;
-		Localize tttt = GameObject.Find ("txtsexslected").GetComponent<Localize> ();
+		Localize localize = GameObject.Find ("txtsexslected").GetComponent<Localize> ();
 		if (ismale) {
-			tttt.SetTerm ("Male");
+			localize.SetTerm ("Male");
 		} else {
-			tttt.SetTerm ("Female");
+			localize.SetTerm ("Female");
 		}
 		showsexnonslected = false;
 		objsexnonslsctd.SetActive (showsexnonslected);
