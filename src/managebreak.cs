@@ -31,18 +31,18 @@ public class managebreak : MonoBehaviour {
 
 		// No return after resume, so this frame still formats a remaining time of zero or slightly
 		// below.
-		float timeend2 = timeend - Time.time;
-		int mynum = (int)(timeend2 / 60);
-		int reste = (int)(timeend2 % 60);
-		string mynumstr = mynum.ToString ();
+		float timeleft = timeend - Time.time;
+		int mymin = (int)(timeleft / 60);
+		int reste = (int)(timeleft % 60);
+		string minstr = mymin.ToString ();
 		string resstr = reste.ToString ();
-		if (mynum < 10) {
-			mynumstr = "0" + mynumstr;
+		if (mymin < 10) {
+			minstr = "0" + minstr;
 		}
 		if (reste < 10) {
 			resstr = "0" + resstr;
 		}
-		txt.text = mynumstr + ":" + resstr;
+		txt.text = minstr + ":" + resstr;
 	
 	}
 
